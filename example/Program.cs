@@ -1,6 +1,6 @@
 /*
- * Example: drives the scheduler through the library's interfaces. No server runs on this machine,
- * so the engine comes from the in-memory stand-in in stubs/.
+ * Example: drives the scheduler and the editor through the library's interfaces. No server runs
+ * on this machine, so the engine and the project come from the in-memory stand-in in stubs/.
  */
 using System;
 using zenOn;
@@ -26,6 +26,15 @@ namespace zenOn.Example
             Console.WriteLine("Value linked to: " + ((ProcessVariable)found.ScheduleTimes().Item(0).ScheduleValues().Item(0).GetScheduleLink().Variable()).Name);
             Console.WriteLine("Weekday 1 default: " + found.IsDefaultDay((tpPfsDefaultDays)1));
             Console.WriteLine("On 2026-12-24: " + (int)found.IsOnDay(new DateTime(2026, 12, 24)));
+
+            var project = new Project(System.IO.Path.GetTempPath());
+            IScripts scripts = project.Scripts;
+            scripts.Create("AUTOSTART");
+            ILanguageTable languages = project.LanguageTable;
+            languages.CreateFile("English");
+            languages.SetString("English", "@Greeting", "Hello");
+            Console.WriteLine("Script: " + ((ScriptItem)scripts.Item("AUTOSTART")).Name);
+            Console.WriteLine("@Greeting in English: " + languages.GetString("English", "@Greeting"));
         }
     }
 }

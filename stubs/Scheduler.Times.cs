@@ -70,15 +70,8 @@ namespace zenOn.Stubs
         public PfsScheduleLink Item(object vPosition) => Find(vPosition);
         public PfsScheduleLink CreateVarLink(Variable pVariable) => Add(new Link { LinkedVariable = pVariable });
         public PfsScheduleLink CreateFktLink(RtFunction pFunction) => Add(new Link { LinkedFunction = pFunction });
-        public bool DeleteVarLink(object vNameOrPos) => Delete(vNameOrPos, l => l.LinkedVariable != null);
-        public bool DeleteFktLink(object vNameOrPos) => Delete(vNameOrPos, l => l.LinkedFunction != null);
-
-        bool Delete(object key, System.Predicate<Link> ofKind)
-        {
-            var kind = new ItemList<Link>();
-            kind.Items.AddRange(Items.FindAll(ofKind));
-            return Items.Remove(kind.Find(key));
-        }
+        public bool DeleteVarLink(object vNameOrPos) => Items.Remove(Subset(l => l.LinkedVariable != null).Find(vNameOrPos));
+        public bool DeleteFktLink(object vNameOrPos) => Items.Remove(Subset(l => l.LinkedFunction != null).Find(vNameOrPos));
 
         internal void CopyInto(LinkList target) =>
             target.Items.AddRange(Items.Select(l => new Link { LinkedVariable = l.LinkedVariable, LinkedFunction = l.LinkedFunction }));
@@ -105,19 +98,11 @@ namespace zenOn.Stubs
         public bool DeleteShift(object vNameOrID) => Remove(vNameOrID);
     }
 
-    public class Shift : PfsModellShift, INamed
+    public class Shift : RenamableItem, PfsModellShift
     {
         readonly BreakList breaks = new BreakList();
 
-        public string Name { get; set; }
-
         public PfsModellBreaks Breaks() => breaks;
-
-        public bool Rename(string bstrName)
-        {
-            Name = bstrName;
-            return true;
-        }
     }
 
     public class BreakList : ItemList<Break>, PfsModellBreaks
@@ -127,15 +112,8 @@ namespace zenOn.Stubs
         public bool DeleteBreak(object vNameOrID) => Remove(vNameOrID);
     }
 
-    public class Break : PfsModellBreak, INamed
+    public class Break : RenamableItem, PfsModellBreak
     {
-        public string Name { get; set; }
-
-        public bool Rename(string bstrNewName)
-        {
-            Name = bstrNewName;
-            return true;
-        }
     }
 
     /// <summary>

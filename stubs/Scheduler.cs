@@ -44,6 +44,20 @@ namespace zenOn.Stubs
     }
 
     /// <summary>
+    /// A named item of the scheduler that Rename renames.
+    /// </summary>
+    public class RenamableItem : INamed
+    {
+        public string Name { get; set; }
+
+        public bool Rename(string bstrNewName)
+        {
+            Name = bstrNewName;
+            return true;
+        }
+    }
+
+    /// <summary>
     /// The engine's calendar; no file gives it a member.
     /// </summary>
     public class Calendar : PfsCalendar
@@ -64,12 +78,10 @@ namespace zenOn.Stubs
         public bool DeleteGroup(object vName) => Remove(vName);
     }
 
-    public class Group : PfsGroup, INamed
+    public class Group : RenamableItem, PfsGroup
     {
         readonly ScheduleList schedules = new ScheduleList(null);
         readonly TimeModels timeModels = new TimeModels();
-
-        public string Name { get; set; }
 
         /// <summary>
         /// The system model groups the group is assigned to, filled by the caller.
@@ -88,12 +100,6 @@ namespace zenOn.Stubs
 
         public SystemModelGroup SystemModelGroupAtIndex(int nIndex) =>
             nIndex >= 0 && nIndex < SystemModelGroups.Count ? SystemModelGroups[nIndex] : null;
-
-        public bool Rename(string bstrNewName)
-        {
-            Name = bstrNewName;
-            return true;
-        }
     }
 
     /// <summary>
@@ -131,7 +137,7 @@ namespace zenOn.Stubs
         }
     }
 
-    public class Schedule : PfsSchedule, INamed
+    public class Schedule : RenamableItem, PfsSchedule
     {
         internal readonly ScheduleList Owner;
         internal readonly ScheduleList Children;
@@ -149,8 +155,6 @@ namespace zenOn.Stubs
             this.parent = parent;
             Children = new ScheduleList(this);
         }
-
-        public string Name { get; set; }
 
         /// <summary>
         /// The names from the top schedule down to this one, joined with '.'.
@@ -179,12 +183,6 @@ namespace zenOn.Stubs
             if (bDayOnly is bool dayOnly && dayOnly)
                 return removed;
             return skipped.Add(vDate.Date) || removed;
-        }
-
-        public bool Rename(string bstrNewName)
-        {
-            Name = bstrNewName;
-            return true;
         }
 
         internal Schedule CopyInto(ScheduleList owner, Schedule newParent, bool withChildren)
@@ -232,11 +230,10 @@ namespace zenOn.Stubs
         public bool DeleteEvent(object vNameOrID) => Items.Remove(vNameOrID is string ? Find(vNameOrID) : ItemById(vNameOrID) as Event);
     }
 
-    public class Event : PfsEvent, INamed
+    public class Event : RenamableItem, PfsEvent
     {
         readonly ScheduleList schedules = new ScheduleList(null);
 
-        public string Name { get; set; }
         public int Id { get; set; }
 
         /// <summary>
@@ -251,12 +248,6 @@ namespace zenOn.Stubs
         public bool Execute()
         {
             Executions++;
-            return true;
-        }
-
-        public bool Rename(string bstrNewName)
-        {
-            Name = bstrNewName;
             return true;
         }
     }

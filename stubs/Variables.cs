@@ -1,7 +1,7 @@
 /*
  * Stand-in for the editor's automation server, not the server: its variables and its runtime
  * functions, which the editor's scripts and the scheduler's links hand on. No file gives them a
- * member, so each holds only the name that collections find it by.
+ * member, so each holds only the name (and a function its id) that collections find it by.
  */
 namespace zenOn.Stubs
 {
@@ -13,5 +13,6 @@ namespace zenOn.Stubs
     public class Function : RtFunction, INamed
     {
         public string Name { get; set; }
+        public int Id { get; set; }
     }
 }

@@ -41,8 +41,11 @@ namespace zenOn.Tests
             Assert.Same(created, groups.Item(0));
             Assert.True(created.Rename("Light"));
             Assert.Same(created, groups.Item("Light"));
-            Assert.Equal(0, created.SystemModelGroupCount());
-            Assert.Null(created.SystemModelGroupAtIndex(0));
+            var plant = new ModelGroup { Name = "Plant" };
+            ((Group)created).SystemModelGroups.Add(plant);
+            Assert.Equal(1, created.SystemModelGroupCount());
+            Assert.Same(plant, created.SystemModelGroupAtIndex(0));
+            Assert.Null(created.SystemModelGroupAtIndex(1));
             Assert.True(groups.DeleteGroup("Light"));
             Assert.Null(groups.Item("Light"));
             Assert.False(groups.DeleteGroup("Light"));
