@@ -157,8 +157,8 @@ namespace zenOn.Stubs
             return library;
         }
 
-        public bool Export(string bsLibName, string bsFileName) => Library(bsLibName).WriteFile(bsFileName, Library(bsLibName).Items);
-        public bool SingleExport(object vName, string bsLibName, string bsFileName) => Library(bsLibName).WriteItem(vName, bsFileName);
+        public bool Export(string bsLibName, string bsFileName) => libraries.TryGetValue(bsLibName, out var library) && library.WriteFile(bsFileName, library.Items);
+        public bool SingleExport(object vName, string bsLibName, string bsFileName) => libraries.TryGetValue(bsLibName, out var library) && library.WriteItem(vName, bsFileName);
         public bool Import(string bsLibName, string bsFileName) => Library(bsLibName).ReadFile(bsFileName, name => new Symbol { Name = name });
     }
 

@@ -127,7 +127,7 @@ namespace zenOn.Stubs
     }
 
     /// <summary>
-    /// A recipe's name, description and id, and its rename; a name that another recipe of the
+    /// A recipe's name, description and id, and its rename; a new name that another recipe of the
     /// same list holds is refused.
     /// </summary>
     public class Recipe : INamed
@@ -142,7 +142,7 @@ namespace zenOn.Stubs
 
         public tpRecipeRenameResult SetNameAndDescription(string NewName, string newDescription)
         {
-            if (Siblings.Items.Any(r => r != this && r.Name == NewName))
+            if (NewName != Name && Siblings.Items.Any(r => r != this && r.Name == NewName))
                 return NameInUse;
             Name = NewName;
             Description = newDescription;

@@ -14,13 +14,16 @@ namespace zenOn.Stubs
         public PfsScheduleTime CreateTime(tpPfsTimeTypes tpTimeType) => Add(new SwitchingTime { Type = tpTimeType });
         public bool DeleteTime(int lIndex) => Remove(lIndex);
 
-        internal void CopyInto(TimeList target)
+        internal void CopyInto(TimeList target, LinkList links, LinkList targetLinks)
         {
             foreach (var time in Items)
             {
                 var copy = target.Add(new SwitchingTime { Type = time.Type });
                 foreach (var value in time.Values.Items)
-                    copy.Values.Add(new ScheduleValue { LinkType = value.LinkType, Link = value.Link });
+                {
+                    var position = links.Items.IndexOf(value.Link as Link);
+                    copy.Values.Add(new ScheduleValue { LinkType = value.LinkType, Link = position < 0 ? value.Link : targetLinks.Items[position] });
+                }
             }
         }
     }

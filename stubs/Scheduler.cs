@@ -193,7 +193,7 @@ namespace zenOn.Stubs
             copy.skipped.UnionWith(skipped);
             copy.defaultDays.UnionWith(defaultDays);
             links.CopyInto(copy.links);
-            times.CopyInto(copy.times);
+            times.CopyInto(copy.times, links, copy.links);
             if (withChildren)
                 foreach (var child in Children.Items)
                     copy.Children.Add(child.CopyInto(copy.Children, copy, true));

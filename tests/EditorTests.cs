@@ -106,6 +106,9 @@ namespace zenOn.Tests
             Assert.Null(master.ControlRecipes((tpBatchCRStateFilter)2).ItemByIndex(0));
             Assert.Equal(Recipe.Renamed, control.SetNameAndDescription("Batch 1", ""));
             Assert.Same(control, master.ControlRecipes((tpBatchCRStateFilter)1).ItemByName("Batch 1"));
+            master.ControlRecipes((tpBatchCRStateFilter)1).Create(out result);
+            master.ControlRecipes((tpBatchCRStateFilter)1).Create(out result);
+            Assert.Equal(Recipe.Renamed, master.ControlRecipes((tpBatchCRStateFilter)1).ItemByIndex(1).SetNameAndDescription("Rye", "second"));
         }
 
         [Fact]
@@ -216,6 +219,8 @@ namespace zenOn.Tests
             Assert.True(symbols.Import("Valves", File("pumps")));
             Assert.NotNull(project.Symbols.Library("Valves").Find("Pump"));
             Assert.False(symbols.SingleExport("Missing", "Pumps", File("one")));
+            Assert.False(symbols.SingleExport("Pump", "Pipes", File("one")));
+            Assert.False(symbols.Export("Pipes", File("pipes")));
 
             ISymbolElements elements = pump.Elements;
             var element = new SymbolElement { Name = "12" };

@@ -71,6 +71,11 @@ namespace zenOn.Tests
             Assert.Same(child, parent.Schedules().Item("Holiday"));
             Assert.True(parent.Schedules().DeleteSchedule("Holiday"));
             Assert.False(parent.Schedules().DeleteSchedule("Holiday"));
+
+            var link = parent.ScheduleLinks().CreateVarLink(new ProcessVariable { Name = "Lamp" });
+            parent.ScheduleTimes().CreateTime((tpPfsTimeTypes)0).ScheduleValues().CreateValue((tpPfsLinkTypes)0).SetScheduleLink(link);
+            var twin = top.DuplicateSchedule("Evening", 0);
+            Assert.Same(twin.ScheduleLinks().Item(0), twin.ScheduleTimes().Item(0).ScheduleValues().Item(0).GetScheduleLink());
         }
 
         [Fact]
