@@ -14,12 +14,12 @@ namespace zenOn
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// InterfaceType 2 is ComInterfaceType.InterfaceIsIDispatch, so each call goes through
+    /// Each interface here is InterfaceIsIDispatch, so each call goes through
     /// IDispatch::Invoke with the DispId shown. If a DispId here is changed, the call binds to
     /// whatever member the server has at that id, or fails only at run time. The compiler cannot
     /// catch it.
     /// </summary>
-    [Guid("0725EF9C-098B-486E-A7D3-2FBF0D0AA3C6"), ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1000)]
+    [Guid("0725EF9C-098B-486E-A7D3-2FBF0D0AA3C6"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface IScheduler
     {
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig]
@@ -46,7 +46,7 @@ namespace zenOn
         bool IsDifferent();
     }
 
-    [Guid("727BDF9A-110E-4F2C-90C8-898D9B53AC0D"), ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1000)]
+    [Guid("727BDF9A-110E-4F2C-90C8-898D9B53AC0D"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface ISchedules
     {
         /// <summary>
@@ -75,7 +75,7 @@ namespace zenOn
         ScheduleCustomPeriod GetCustomPeriod(int Index);
     }
 
-    [Guid("71855FA9-D13A-461B-978C-A437D8384174"), ComImport, TypeLibType((short) 0x1000), InterfaceType((short) 2)]
+    [Guid("71855FA9-D13A-461B-978C-A437D8384174"), ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IScript
     {
         /// <summary>
@@ -116,7 +116,7 @@ namespace zenOn
     /// Export takes only a target file, while SingleExport adds a VARIANT that selects one script.
     /// Import reads back from a file path.
     /// </summary>
-    [TypeLibType((short) 0x1000), Guid("740AEDE0-7009-4114-B29E-46D5548B2ADF"), ComImport, InterfaceType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("740AEDE0-7009-4114-B29E-46D5548B2ADF"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IScripts
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig, DispId(9)]
@@ -174,7 +174,7 @@ namespace zenOn
     /// Each sub-state is itself a State, so CreateSubState and SubStateItem let a caller descend
     /// the state tree one level at a time with the same interface.
     /// </summary>
-    [Guid("EBAE4C7F-E28A-11D2-9863-080009ABB492"), TypeLibType((short) 0x1000), ComImport, InterfaceType((short) 2)]
+    [Guid("EBAE4C7F-E28A-11D2-9863-080009ABB492"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IState
     {
         [DispId(0x108), SpecialName, PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -198,11 +198,11 @@ namespace zenOn
         [return: MarshalAs(UnmanagedType.Interface)]
         State CreateSubState();
         /// <summary>
-        /// TypeLibFunc 0x40 is TypeLibFuncFlags.FHidden, which hides the member from type-library
+        /// FHidden hides the member from type-library
         /// browsers but leaves it callable. It returns void, so a failed delete can't be detected
         /// from a return value.
         /// </summary>
-        [DispId(0x1b), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        [DispId(0x1b), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void DeleteSubState([MarshalAs(UnmanagedType.Struct)] object vID);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig, DispId(0x1c)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -220,7 +220,7 @@ namespace zenOn
     /// BSTR string. Add takes an Element object and passes it to the server as an interface
     /// pointer.
     /// </summary>
-    [Guid("D34F9D84-D761-4CCD-B84C-6C52FD9E98BC"), InterfaceType((short) 2), ComImport, TypeLibType((short) 0x1000)]
+    [Guid("D34F9D84-D761-4CCD-B84C-6C52FD9E98BC"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface ISymbolElements
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig]
@@ -236,7 +236,7 @@ namespace zenOn
     /// Unlike IScripts, every member here also names a library through bsLibName. The DispIds 0xff,
     /// 0x109 and 0x100 match those that IScripts uses for Export, SingleExport and Import.
     /// </summary>
-    [Guid("4102FE69-1A9D-4D3E-9142-EBF7CA19D997"), TypeLibType((short) 0x1000), InterfaceType((short) 2), ComImport]
+    [Guid("4102FE69-1A9D-4D3E-9142-EBF7CA19D997"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), ComImport]
     public interface ISymbols
     {
         [DispId(0xff), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -254,7 +254,7 @@ namespace zenOn
     /// Item yields a SystemModelGroup, and ISystemModelGroup declares the same Item. A caller can
     /// therefore descend group by group using the same call.
     /// </summary>
-    [ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1000), Guid("F1CECE63-E613-4FE8-8AC0-9AC7D1C37A15")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("F1CECE63-E613-4FE8-8AC0-9AC7D1C37A15")]
     public interface ISystemModel
     {
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig]
@@ -281,7 +281,7 @@ namespace zenOn
     /// The members and DispIds here match ISystemModel member for member, so the same calls work at
     /// every level of the group hierarchy.
     /// </summary>
-    [Guid("E1785614-A43E-49AE-9EB6-BE0F538AAA14"), ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1000)]
+    [Guid("E1785614-A43E-49AE-9EB6-BE0F538AAA14"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface ISystemModelGroup
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2), PreserveSig]
