@@ -1,9 +1,9 @@
 /*
- * Declares the editor's object types that the interfaces in Obj.cs, Interop.cs and Interop.zenOn.cs
- * return or take. Each X that has an IX interface in the files derives from it and takes its Guid,
- * so a server object cast to X is asked for that IID. Objects that no file gives a member take
- * IDispatch's IID, the only one known for them, and are handed on as they come. The enums carry the
- * server's integers and name no member.
+ * Declares the editor's object types that the interfaces in Interop.ArchivesBatch.cs, Interop.cs
+ * and Interop.zenOn.cs return or take. Each X that has an IX interface in the files derives from it
+ * and takes its Guid, so a server object cast to X is asked for that IID. Objects that no file
+ * gives a member take IDispatch's IID, the only one known for them, and are handed on as they come.
+ * The enums carry the server's integers and name no member.
  */
 using System.Runtime.InteropServices;
 

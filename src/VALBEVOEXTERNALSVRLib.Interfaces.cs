@@ -1,8 +1,8 @@
 /*
  * Declares the scheduler's interfaces that the coclasses in VALBEVOEXTERNALSVRLib.cs implement and
- * the interfaces in Interop.zenOn.2.cs return. IPfsEngine, IPfsEvent and IPfsEvents carry the
- * members of their coclasses under the same DispIds. Each coclass interface X derives from its IX
- * interface, takes IX's Guid and names its coclass, so that `new X()` creates the server object.
+ * the interfaces in Interop.SchedulerEngine.cs return. IPfsEngine, IPfsEvent and IPfsEvents carry
+ * the members of their coclasses under the same DispIds. Each coclass interface X derives from its
+ * IX interface, takes IX's Guid and names its coclass, so that `new X()` creates the server object.
  * Objects whose interface no file gives a member, and the engine's event source, take IDispatch's
  * IID, the only one known for them. The enums carry the server's integers and name no member.
  */
