@@ -1,6 +1,6 @@
 /*
- * One test an editor job (E1 to E13 in gaps.md), and the check-out rules they share, through the
- * library's interfaces against the in-memory stand-in of the editor server in stubs/.
+ * One test an editor job, and the check-out rules they share, through the library's interfaces
+ * against the in-memory stand-in of the editor server in stubs/.
  */
 using System;
 using System.IO;
@@ -29,7 +29,7 @@ namespace zenOn.Tests
         string File(string name) => Path.Combine(folder.FullName, name);
 
         [Fact]
-        public void E1_ArchivesVariablesAndTemplates()
+        public void ArchivesVariablesAndTemplates()
         {
             var archive = project.Archives.Add(new ArchiveItem { Name = "A1" });
             archive.Variables.Add(new Stubs.ArchiveVariable { Name = "Temp", Id = 7, ProjectName = "Plant", Calculation = 2 });
@@ -60,7 +60,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E2_CheckOutCycleKeepsOneState()
+        public void CheckOutCycleKeepsOneState()
         {
             IBatchConfig config = project.BatchConfig;
             project.BatchConfig.Locked = true;
@@ -81,7 +81,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E2_RecipesRenameAndCreateWithResults()
+        public void RecipesRenameAndCreateWithResults()
         {
             var dough = project.BatchManager.Recipes.Add("Dough", 2, 10);
             project.BatchManager.Recipes.Add("Bread", 1, 11);
@@ -112,7 +112,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E2_TagsPhaseChangesAndPhases()
+        public void TagsPhaseChangesAndPhases()
         {
             project.BatchTags.Add(new Stubs.BatchTag { Name = "Level", Id = 5 });
             IBatchTags tags = project.BatchTags;
@@ -140,7 +140,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E3_SchedulerCheckOutSaveUndoAndScheduleDays()
+        public void SchedulerCheckOutSaveUndoAndScheduleDays()
         {
             IScheduler scheduler = project.Scheduler;
             Assert.True(scheduler.CheckOut());
@@ -160,7 +160,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E4_ScriptsAndTheirFunctions()
+        public void ScriptsAndTheirFunctions()
         {
             project.Functions.Add(new Function { Name = "Start", Id = 3 });
             IScripts scripts = project.Scripts;
@@ -187,7 +187,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E5_StatesPropertiesAndSubStates()
+        public void StatesPropertiesAndSubStates()
         {
             IState state = project.States.Add(new StateItem { Name = "Alarm" });
             state.set_DynProperties("Color.Fore", 255);
@@ -211,7 +211,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E6_SymbolsAndTheirElements()
+        public void SymbolsAndTheirElements()
         {
             var pump = project.Symbols.Library("Pumps").Add(new Symbol { Name = "Pump" });
             ISymbols symbols = project.Symbols;
@@ -233,7 +233,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E7_SystemModelGroupsAndProperties()
+        public void SystemModelGroupsAndProperties()
         {
             var plant = project.SystemModel.Groups.Add(new ModelGroup { Name = "Plant" });
             var line = plant.Groups.Add(new ModelGroup { Name = "Line 1" });
@@ -253,7 +253,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E8_FileManagerFoldersAndFiles()
+        public void FileManagerFoldersAndFiles()
         {
             IFileManager manager = project.FileManager;
             var folder = manager.FolderItem((tpModulePaths)3);
@@ -274,7 +274,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E9_FontListsAndFonts()
+        public void FontListsAndFonts()
         {
             IFontLists lists = project.FontLists;
             var list = lists.Create();
@@ -294,7 +294,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E10_InterlockingsOfEachKind()
+        public void InterlockingsOfEachKind()
         {
             IInterlockings interlockings = project.Interlockings;
             var door = interlockings.Create("Door", true);
@@ -314,7 +314,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E11_LanguageTableStringsPerFile()
+        public void LanguageTableStringsPerFile()
         {
             ILanguageTable table = project.LanguageTable;
             Assert.True(table.CreateFile("English"));
@@ -339,7 +339,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E12_LimitsMinimumOrMaximum()
+        public void LimitsMinimumOrMaximum()
         {
             project.Limits.Add(new LimitItem { Minimum = true });
             project.Limits.Add(new LimitItem());
@@ -353,7 +353,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void E13_MdiTemplatesAndElements()
+        public void MdiTemplatesAndElements()
         {
             var main = project.MDITemplates.Add(new MdiTemplateItem { Name = "Main" });
             main.set_DynProperties("Title", "Main window");

@@ -1,6 +1,6 @@
 /*
- * One test a scheduler job (S1 to S10 in gaps.md), through the library's interfaces against the
- * in-memory stand-in of the scheduler server in stubs/.
+ * One test a scheduler job, through the library's interfaces against the in-memory stand-in of
+ * the scheduler server in stubs/.
  */
 using System;
 using Xunit;
@@ -21,7 +21,7 @@ namespace zenOn.Tests
             Engine.Groups().CreateGroup("Lighting").Schedules().CreateSchedule(name);
 
         [Fact]
-        public void S1_EngineHandsOutItsCollectionsAndSaves()
+        public void EngineHandsOutItsCollectionsAndSaves()
         {
             Assert.NotNull(Engine.Groups());
             Assert.NotNull(Engine.Events());
@@ -32,7 +32,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S2_GroupsCreateFindRenameDelete()
+        public void GroupsCreateFindRenameDelete()
         {
             var groups = Engine.Groups();
             var created = groups.CreateGroup("Lighting");
@@ -52,7 +52,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S3_SchedulesNestDuplicateRenameDelete()
+        public void SchedulesNestDuplicateRenameDelete()
         {
             var top = Engine.Groups().CreateGroup("Lighting").Schedules();
             var parent = top.CreateSchedule("Evening");
@@ -79,7 +79,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S4_ScheduleDaysAndWeekdayDefaults()
+        public void ScheduleDaysAndWeekdayDefaults()
         {
             var schedule = NewSchedule();
             var christmas = new DateTime(2026, 12, 24, 18, 30, 0);
@@ -100,7 +100,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S5_SwitchingTimesAndValues()
+        public void SwitchingTimesAndValues()
         {
             var schedule = NewSchedule();
             var time = schedule.ScheduleTimes().CreateTime((tpPfsTimeTypes)1);
@@ -118,7 +118,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S6_LinksKeepTheirVariableOrFunction()
+        public void LinksKeepTheirVariableOrFunction()
         {
             var links = NewSchedule().ScheduleLinks();
             var lamp = new ProcessVariable { Name = "Lamp" };
@@ -135,7 +135,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S7_EventsCreateFindExecuteRenameDelete()
+        public void EventsCreateFindExecuteRenameDelete()
         {
             var events = Engine.Events();
             events.CreateEvent("Dawn");
@@ -154,7 +154,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S8_ShiftsAndTheirBreaks()
+        public void ShiftsAndTheirBreaks()
         {
             var shifts = stub.ModellShifts();
             var early = shifts.CreateShift("Early");
@@ -169,7 +169,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S9_HolidaysByPosition()
+        public void HolidaysByPosition()
         {
             var christmas = new Holiday { Name = "Christmas", Date = new DateTime(2026, 12, 25) };
             ((HolidayList)Engine.Holidays()).Add(christmas);
@@ -178,7 +178,7 @@ namespace zenOn.Tests
         }
 
         [Fact]
-        public void S10_SwitchingPointPreviewListsEveryTime()
+        public void SwitchingPointPreviewListsEveryTime()
         {
             IPfsSwitchingPointFilter filter = stub.SwitchingPointFilter();
             Assert.Null(filter.SwitchingPointPreview());
